@@ -3,6 +3,17 @@ using System.Windows.Forms;
 
 namespace TeoriePortfolia
 {
+    static class Program
+    {
+        [System.STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new Form1());
+        }
+    }
+
     /// <summary>
     /// List of Akcie in insertion order. Indexes shift after Vymaz, and DejAkcii throws on an
     /// out-of-range index.
