@@ -286,7 +286,6 @@ namespace TeoriePortfolia
                     {
                         MessageBox.Show("Soubor nelze načíst!", "Chyba vstupu",
                             MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        return;
                     }
 
 
@@ -1078,9 +1077,8 @@ namespace TeoriePortfolia
                 {
                     vahaAkcii += Convert.ToDouble(portfolioExp.seznamVah[i]);
                 }
-                // Rounded to a whole number, so any sum that rounds to 1, such as 0.7 or 1.3,
-                // passes here.
-                double soucet = Math.Round(vahaAkcii, 0);
+                // Rounded to one decimal, as in the historic method.
+                double soucet = Math.Round(vahaAkcii, 1);
                 if (soucet != 1)
                 {
                     MessageBox.Show("Součet vah se musí rovnat 1.", "Chyba", MessageBoxButtons.OK, MessageBoxIcon.Error);

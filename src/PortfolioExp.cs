@@ -43,6 +43,7 @@ namespace TeoriePortfolia
         public void Vymaz(Int32 index)
         {
             this.portfolio.RemoveAt(index);
+            this.seznamVah.RemoveAt(index);
         }
 
         public AkcieExpert DejAkcii(Int32 index)
@@ -150,12 +151,13 @@ namespace TeoriePortfolia
                 }
             }
 
-            if (DejIndexBez() != -1)
+            if (indexBez != -1)
             {
-                theta = (2 * Math.Pow(shvezda, 2)) / (rhvezda - DejAkcii(DejIndexBez()).VynosAkcie);
+                // The tangency portfolio of the risky assets, as in PortfolioH.SpoctiVahy.
+                theta = (2 * shvezda) / (rhvezda - bez.VynosAkcie);
 
-                minVynos = rhvezda + theta * dhvezda;
-                maxRiziko = Math.Sqrt(Math.Pow(shvezda, 2) + (Math.Pow(theta, 2) * dhvezda) / 2);
+                VynosPortfolia = rhvezda + theta * dhvezda;
+                RizikoPortfolia = Math.Sqrt(shvezda + (Math.Pow(theta, 2) * dhvezda) / 2);
             }
             else
             {
@@ -284,7 +286,7 @@ namespace TeoriePortfolia
         }
 
         /// <summary>
-        /// RizikoPortfolia ends as w'Σw, a variance, not its square root.
+        /// RizikoPortfolia ends as the square root of w'Σw, a standard deviation.
         /// </summary>
         public void SpoctiRizikoVynos()
         {
@@ -307,6 +309,7 @@ namespace TeoriePortfolia
                     this.RizikoPortfolia = this.RizikoPortfolia + 2 * Convert.ToDouble(this.seznamVah[i]) * Convert.ToDouble(this.seznamVah[j]) * Kovariacni[i, j];
                 }
             }
+            this.RizikoPortfolia = Math.Sqrt(this.RizikoPortfolia);
 
             Math.Round(this.VynosPortfolia, 2);
             Math.Round(this.RizikoPortfolia, 2);

@@ -46,8 +46,7 @@ namespace TeoriePortfolia
         }
 
         /// <summary>
-        /// SpoctiRizikoVynos stores a variance here with no square root, while SpoctiVahy stores a
-        /// square root.
+        /// A standard deviation, as SpoctiRizikoVynos and SpoctiVahy store it.
         /// </summary>
         private double t; // Riziko portfolia
         public double RizikoPortfolia
@@ -81,6 +80,7 @@ namespace TeoriePortfolia
         public void Vymaz(int index)
         {
             portfolio.RemoveAt(index);
+            seznamVah.RemoveAt(index);
         }
 
         /// <summary>
@@ -198,9 +198,11 @@ namespace TeoriePortfolia
             {
 
                 // Only this branch sets VynosPortfolia and RizikoPortfolia.
-                theta = 2 * Math.Pow(shvezda, 2) / (rhvezda - BezAkcie.VynosAkcie);
+                // theta = 2·shvezda / (rhvezda − rf) gives the tangency portfolio of the risky
+                // assets; shvezda is a variance, as in the branch below.
+                theta = 2 * shvezda / (rhvezda - BezAkcie.VynosAkcie);
                 VynosPortfolia = rhvezda + theta * dhvezda;
-                RizikoPortfolia = Math.Sqrt(Math.Pow(shvezda, 2) + Math.Pow(theta, 2) *
+                RizikoPortfolia = Math.Sqrt(shvezda + Math.Pow(theta, 2) *
                     dhvezda / 2);
             }
             else
@@ -363,7 +365,8 @@ namespace TeoriePortfolia
 
             for (int i = 0; i < PocetAkcii(); i++)
             {
-                // The total is the variance Σ w²σ² + 2 Σ w_i w_j c_ij.
+                // The total is the variance Σ w²σ² + 2 Σ w_i w_j c_ij; the risk is its square
+                // root.
                 RizikoPortfolia += Math.Pow(DejAkcii(i).RizikoAkcie, 2)
                             * Math.Pow(Convert.ToDouble(seznamVah[i]), 2);
             }
@@ -376,6 +379,8 @@ namespace TeoriePortfolia
                                     * Convert.ToDouble(seznamVah[j])
                                     * Kovariacni[i, j];
                 }
+
+            RizikoPortfolia = Math.Sqrt(RizikoPortfolia);
 
             Math.Round(VynosPortfolia, 2);
             Math.Round(RizikoPortfolia, 2);
