@@ -72,6 +72,11 @@ namespace TeoriePortfolia
                     ChyboveHlaseni("Nebyl vyplněn název akcie!", textBoxNazev);
                     return;
                 }
+                if (string.IsNullOrEmpty(textBoxCena.Text))
+                {
+                    ChyboveHlaseni("Nebyla vyplněna počáteční cena akcie!", textBoxCena);
+                    return;
+                }
                 if (!double.TryParse(textBoxCena.Text, out cena))
                 {
                     ChyboveHlaseni("Počáteční cena akcie musí být číslo!", textBoxCena);
