@@ -29,6 +29,8 @@ namespace TeoriePortfolia.Tests
         {
             Thread.CurrentThread.CurrentCulture = new CultureInfo("cs-CZ");
             Okno = new Form1();
+            foreach (string dialog in new[] { "openFileDialog1", "saveFileDialog1", "saveFileDialog2" })
+                Pole<FileDialog>(dialog).InitialDirectory = Slozka;
             Okno.Show();
             Application.DoEvents();
         }
@@ -65,9 +67,16 @@ namespace TeoriePortfolia.Tests
             return Radky(seznam).ConvertAll(double.Parse).ToArray();
         }
 
+        /// <summary>
+        /// The folder of the tests' files. Mono's file dialog makes thumbnails of the pictures in
+        /// the folder it shows on a thread of its own that can deadlock with the closing dialog, so
+        /// the dialogs are shown here, where there are none.
+        /// </summary>
+        private static readonly string Slozka = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "TeoriePortfolia.Tests")).FullName;
+
         public static string NovySoubor(params string[] radky)
         {
-            string cesta = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
+            string cesta = Path.Combine(Slozka, Guid.NewGuid() + ".txt");
             if (radky.Length > 0)
                 File.WriteAllLines(cesta, radky);
             return cesta;
