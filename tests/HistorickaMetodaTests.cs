@@ -207,7 +207,7 @@ namespace TeoriePortfolia.Tests
         }
 
         [Fact]
-        public void SpoctiZVah_VynosRizikoAMatice()
+        public void SpoctiZVah_VynosRizikoMaticeAUlozeni()
         {
             using (HlavniOkno h = SPortfoliem(0.2m, 0.3m, 0.5m))
             {

@@ -15,7 +15,8 @@ namespace TeoriePortfolia.Tests
     /// <summary>
     /// The main window as Main opens it, driven through its own buttons. Each modal window that a
     /// click opens is answered by the next of the answers given with the click; message boxes are
-    /// closed and their texts kept in Zpravy.
+    /// closed and their texts kept in Zpravy. The message box's text and the file dialog's boxes are
+    /// read from the fields of Mono's Windows Forms, which the tests run on.
     /// </summary>
     sealed class HlavniOkno : IDisposable
     {
@@ -145,7 +146,6 @@ namespace TeoriePortfolia.Tests
                 okna.Add(f);
             foreach (Form f in okna)
             {
-
                 if (!f.Modal || !f.Visible || videne.Contains(f))
                     continue;
                 videne.Add(f);
@@ -153,7 +153,6 @@ namespace TeoriePortfolia.Tests
                 {
                     Zpravy.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
                     f.Close();
-                    return;
                 }
                 else if (odpovedi.Count > 0)
                 {
