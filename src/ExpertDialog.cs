@@ -19,6 +19,7 @@ namespace TeoriePortfolia
         private System.Windows.Forms.Button buttonVlozit;
         private System.Windows.Forms.Button buttonStorno;
         private AkcieExpert j;
+        private double cena;
         private Matice odhady;
 
         private System.ComponentModel.IContainer components = null;
@@ -58,7 +59,7 @@ namespace TeoriePortfolia
 
         /// <summary>
         /// As in HistDialog, e.Cancel is set first and cleared only when every box is read. The
-        /// scenarios are parsed here into odhady, which FormClosed stores.
+        /// price and the scenarios are parsed here into cena and odhady, which FormClosed stores.
         /// </summary>
         private void ExpertDialog_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
@@ -66,7 +67,6 @@ namespace TeoriePortfolia
             {
                 e.Cancel = true;
 
-                double cena;
                 if (string.IsNullOrEmpty(textBoxNazev.Text))
                 {
                     ChyboveHlaseni("Nebyl vyplněn název akcie!", textBoxNazev);
@@ -128,7 +128,7 @@ namespace TeoriePortfolia
                 if (this.Akcie == null) this.Akcie = new AkcieExpert();
 
                 this.Akcie.NazevAkcie = textBoxNazev.Text;
-                this.Akcie.PocatecniCena = Convert.ToDouble(textBoxCena.Text);
+                this.Akcie.PocatecniCena = cena;
                 this.Akcie.PocetExpertu = odhady.Sloupce - 1;
                 this.Akcie.MaticeOdhadu = odhady;
 
