@@ -143,7 +143,7 @@ namespace TeoriePortfolia
         {
 
             // Partial pivoting gives P·A = L·U, where L has a unit diagonal. The loops use this
-            // instance's Radky and Sloupce, so call it on the same matrix it is given.
+            // instance's Radky and Sloupce, so the matrix it is given must be of this size.
             if (!matice.JeCtvercova) throw new Exception("LU rozklad pouze na čtvercové matici."); ;
             L = matice.Jednotkova(matice);
             U = matice.Kopie(matice);
@@ -218,7 +218,7 @@ namespace TeoriePortfolia
         {
             if (Radky != Sloupce) throw new Exception("The matrix is not square!");
             if (Radky != v.Radky) throw new Exception("Wrong number of results in solution vector!");
-            if (this.L == null) this.LUrozklad(v);
+            if (this.L == null) this.LUrozklad(this);
             // Solves L·y = P·v, then U·x = y.
             Matice b = new Matice(Radky, 1);
             for (int i = 0; i < Radky; i++)
@@ -246,8 +246,8 @@ namespace TeoriePortfolia
         {
             if (!matice.JeCtvercova) throw new Exception("LU rozklad pouze na čtvercové matici."); ;
             // Column i of the inverse solves A·x = e_i, and all n solves reuse one decomposition.
-            // L and U are read from this instance, so call it as A.Inverz(A).
-            if (this.L == null) matice.LUrozklad(matice);
+            // L and U of matice are kept in this instance, as DejP keeps them.
+            if (this.L == null) this.LUrozklad(matice);
             Matice L = this.L;
             Matice U = this.U;
             Matice valueReturned = new Matice(Radky, Sloupce);
@@ -268,7 +268,7 @@ namespace TeoriePortfolia
         /// <returns>Samotný determinant</returns>
         public double Det(Matice mat)
         {
-            if (this.L == null) mat.LUrozklad(mat);
+            if (this.L == null) this.LUrozklad(mat);
             // Example: one row swap and a U diagonal of 2 and 3 give -6.
             Double det = this.detOfP;
             for (int i = 0; i < Radky; i++)
@@ -289,8 +289,8 @@ namespace TeoriePortfolia
             Matice P = Nulova(Radky, Sloupce);
             for (int i = 0; i < Radky; i++)
             {
-                // Column i has its 1 in row pi[i].
-                P[pi[i], i] = 1;
+                // Row i has its 1 in column pi[i], so P·A = L·U.
+                P[i, pi[i]] = 1;
             }
             return P;
         }
