@@ -104,7 +104,11 @@ namespace TeoriePortfolia
 
                 for (int l = i + 1; l < sloupce; l++)
                 {
-                    ABez[i, l] = 2 *Kovariacni[i, l];
+                    // Kovariacni covers the whole portfolio, so past the risk-free asset taken out
+                    // its indices are one higher.
+                    int ki = (indexBez != -1 && i >= indexBez) ? i + 1 : i;
+                    int kl = (indexBez != -1 && l >= indexBez) ? l + 1 : l;
+                    ABez[i, l] = 2 *Kovariacni[ki, kl];
                     ABez[l, i] = ABez[i, l];
                 }
                 ABez[i, sloupce] = 1;

@@ -150,7 +150,11 @@ namespace TeoriePortfolia
             for (int i = 0; i < n; i++)
                 for (int j = i + 1; j < n; j++)
                 {
-                    A[i, j] = 2 * Kovariacni[i, j];
+                    // Kovariacni covers the whole portfolio, so past the risk-free asset taken out
+                    // its indices are one higher.
+                    int ki = (indexBezAkcie != -1 && i >= indexBezAkcie) ? i + 1 : i;
+                    int kj = (indexBezAkcie != -1 && j >= indexBezAkcie) ? j + 1 : j;
+                    A[i, j] = 2 * Kovariacni[ki, kj];
                     A[j, i] = A[i, j];
                 }
 

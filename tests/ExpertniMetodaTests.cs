@@ -239,6 +239,15 @@ namespace TeoriePortfolia.Tests
                 Assert.Equal(new[] { 0.1074, 0.1027, 0.79, double.NaN }, h.Cisla("listViewVahyExp"));
                 Assert.Equal(10.7165, (double)h.Pole<NumericUpDown>("numericUpDownVynosExp").Value, 3);
                 Assert.Equal(12.9668, (double)h.Pole<NumericUpDown>("numericUpDownRizikoExp").Value, 3);
+
+                // akcie1 moved out and back in stands after the risk-free asset: the same portfolio.
+                h.Vyber("listViewPortfolioExp", 0);
+                h.Klikni("buttonExpZPort");
+                h.Vyber("listViewAkcieExp", 0);
+                h.Klikni("buttonExpPort");
+                h.Klikni("buttonSpoctiVahyExp");
+                Assert.Equal(new[] { 0.1027, 0.79, double.NaN, 0.1074 }, h.Cisla("listViewVahyExp"));
+                Assert.Equal(12.9668, (double)h.Pole<NumericUpDown>("numericUpDownRizikoExp").Value, 3);
             }
         }
     }

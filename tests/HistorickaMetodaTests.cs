@@ -271,6 +271,15 @@ namespace TeoriePortfolia.Tests
                 Assert.Equal(new[] { -0.2511, 0.8417, 0.4094, double.NaN }, h.Cisla("listViewVahy"));
                 Assert.Equal(4.5928, (double)h.Pole<NumericUpDown>("numericUpDownVynos").Value, 3);
                 Assert.Equal(3.2810, (double)h.Pole<NumericUpDown>("numericUpDownRiziko").Value, 3);
+
+                // akcieA moved out and back in stands after the risk-free asset: the same portfolio.
+                h.Vyber("listViewPortfolio", 0);
+                h.Klikni("buttonZPortfolia");
+                h.Vyber("listViewAkcie", 0);
+                h.Klikni("buttonDoPortfolia");
+                h.Klikni("buttonSpoctiVahy");
+                Assert.Equal(new[] { 0.8417, 0.4094, double.NaN, -0.2511 }, h.Cisla("listViewVahy"));
+                Assert.Equal(3.2810, (double)h.Pole<NumericUpDown>("numericUpDownRiziko").Value, 3);
             }
         }
     }
