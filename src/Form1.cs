@@ -696,7 +696,7 @@ namespace TeoriePortfolia
                     // seznamVah. numericUpDownVahy limits the value to -1..1 in steps of 0.01.
                     lvi.Text = numericUpDownVahy.Value.ToString();
 
-                    int index = listViewVahy.FocusedItem.Index;
+                    int index = lvi.Index;
                     //váha musí být zapsaná v objektu portfolio
                     portfolio.seznamVah[index] = (double)numericUpDownVahy.Value;
                 }
@@ -1176,7 +1176,7 @@ namespace TeoriePortfolia
                     // numericUpDownVahyExp allows -100..100 in steps of 0.01; the value is written
                     // to both the row and seznamVah.
                     lvi.Text = numericUpDownVahyExp.Value.ToString();
-                    int index = listViewVahyExp.FocusedItem.Index;
+                    int index = lvi.Index;
                     portfolioExp.seznamVah[index] = (double)numericUpDownVahyExp.Value;
                 }
             }
