@@ -88,8 +88,7 @@ namespace TeoriePortfolia
             }
 
 
-            double dijKs;
-            double dijKSkBez;
+            double hodnotaY;
 
             int radky = PocetAkcii();
             int sloupce = PocetAkcii();
@@ -125,14 +124,14 @@ namespace TeoriePortfolia
             // changes.
             for (int i = 0; i < sloupce; i++)
             {
-                dijKSkBez = 0;
+                hodnotaY = 0;
 
                 for (int l = 0; l < sloupce; l++)
                 {
-                    dijKSkBez = dijKSkBez + inverzniAbez[i, l] * DejAkcii(l).VynosAkcie;
+                    hodnotaY = hodnotaY + inverzniAbez[i, l] * DejAkcii(l).VynosAkcie;
                 }
 
-                hodnotyY.Add(dijKSkBez);
+                hodnotyY.Add(hodnotaY);
 
             }
             dhvezda = 0;
@@ -246,8 +245,8 @@ namespace TeoriePortfolia
 
             for (int I = 0; I < pocetAkcii; I++)
             {
-                AkcieExpert harmonicke = DejAkcii(I);
-                novaMat[I, I] = Math.Round(Math.Pow(harmonicke.RizikoAkcie, 2), 4);
+                AkcieExpert akcie = DejAkcii(I);
+                novaMat[I, I] = Math.Round(Math.Pow(akcie.RizikoAkcie, 2), 4);
             }
 
             for (int I = 0; I < pocetAkcii - 1; I++)
@@ -266,23 +265,23 @@ namespace TeoriePortfolia
                     }
 
                     ArrayList sdrPsti = SpoctiSdruzenePrsti(I_akcie, J_akcie);
-                    Double CkapitalIJ = 0;
+                    Double ocekavanySoucin = 0;
                     for (int i = 0; i < I_akcie.MaticeOdhadu.Radky; i++)
                     {
-                        Double odIcas = (I_akcie.MaticeOdhadu[i, 0] - I_akcie.PocatecniCena) / I_akcie.PocatecniCena;
+                        Double vynosI = (I_akcie.MaticeOdhadu[i, 0] - I_akcie.PocatecniCena) / I_akcie.PocatecniCena;
 
                         for (int j = 0; j < J_akcie.MaticeOdhadu.Radky; j++)
                         {
-                            Double odJcas = (J_akcie.MaticeOdhadu[j, 0] - J_akcie.PocatecniCena) / J_akcie.PocatecniCena;
+                            Double vynosJ = (J_akcie.MaticeOdhadu[j, 0] - J_akcie.PocatecniCena) / J_akcie.PocatecniCena;
 
                             // Joint probabilities are flattened row-major. With 3 rows for J, the
                             // pair i = 1, j = 2 sits at index 5.
                             Double pi_j = Convert.ToDouble(sdrPsti[j + i * J_akcie.MaticeOdhadu.Radky]);
 
-                            CkapitalIJ = CkapitalIJ + odIcas * odJcas * Math.Round(pi_j, 4);
+                            ocekavanySoucin = ocekavanySoucin + vynosI * vynosJ * Math.Round(pi_j, 4);
                         }
                     }
-                    novaMat[J, I] = novaMat[I, J] = Math.Round((CkapitalIJ - I_akcie.VynosAkcie * J_akcie.VynosAkcie), 4);
+                    novaMat[J, I] = novaMat[I, J] = Math.Round((ocekavanySoucin - I_akcie.VynosAkcie * J_akcie.VynosAkcie), 4);
                 }
             }
 
@@ -347,19 +346,19 @@ namespace TeoriePortfolia
                     }
                     else
                     {
-                        Double pomoc = Kovariacni[I, J] / (DejAkcii(I).RizikoAkcie * DejAkcii(J).RizikoAkcie);
+                        Double rij = Kovariacni[I, J] / (DejAkcii(I).RizikoAkcie * DejAkcii(J).RizikoAkcie);
 
-                        if (pomoc > 1)
+                        if (rij > 1)
                         {
                             novaMat[I, J] = 1;
                         }
-                        else if (pomoc < -1)
+                        else if (rij < -1)
                         {
                             novaMat[I, J] = -1;
                         }
                         else
                         {
-                            novaMat[I, J] = Math.Round(pomoc,4);
+                            novaMat[I, J] = Math.Round(rij,4);
                         }
                     }
                 }
