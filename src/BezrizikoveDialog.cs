@@ -133,7 +133,7 @@ namespace TeoriePortfolia
         public BezrizikoveDialog()
         {
             InitializeComponent();
-            textBoxNazev.MaxLength = 30;
+            textBoxNazev.MaxLength = Akcie.MaxNazevAkcie;
         }
 
         private void BezrizikoveDialog_Load(System.Object sender, System.EventArgs e)

@@ -27,7 +27,7 @@ namespace TeoriePortfolia
         public ExpertDialog()
         {
             this.InitializeComponent();
-            textBoxNazev.MaxLength = 30;
+            textBoxNazev.MaxLength = AkcieExpert.MaxNazevAkcie;
         }
 
         public AkcieExpert Akcie

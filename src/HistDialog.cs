@@ -24,7 +24,7 @@ namespace TeoriePortfolia
         public HistDialog()
         {
             this.InitializeComponent();
-            textBoxNazev.MaxLength = 30;
+            textBoxNazev.MaxLength = Akcie.MaxNazevAkcie;
         }
 
         public Akcie Akcie
