@@ -248,8 +248,6 @@ namespace TeoriePortfolia
             // Column i of the inverse solves A·x = e_i, and all n solves reuse one decomposition.
             // L and U of matice are kept in this instance, as DejP keeps them.
             if (this.L == null) this.LUrozklad(matice);
-            Matice L = this.L;
-            Matice U = this.U;
             Matice valueReturned = new Matice(Radky, Sloupce);
             for (int i = 0; i < Radky; i++)
             {
