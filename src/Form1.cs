@@ -293,8 +293,7 @@ namespace TeoriePortfolia
                     // listview rows. With 3 stocks already listed and 2 read, i runs over 3 and 4.
                     for (int i = p; i < sznAkcii.PocetAkcii(); i++)
                     {// načtení nových akcii a nastavení indexntu závislosti na předeším počtu akcii
-                        Akcie akcie = new Akcie();
-                        akcie = sznAkcii.DejAkcii(i);
+                        Akcie akcie = sznAkcii.DejAkcii(i);
                         //nastavení listview akcii
                         ListViewItem lvi = new ListViewItem(new string[3]);
                         NastavAkcie(akcie, lvi);
@@ -690,8 +689,7 @@ namespace TeoriePortfolia
                 }
                 else
                 {
-                    int j = 0;
-                    ListViewItem lvi = listViewVahy.SelectedItems[j];
+                    ListViewItem lvi = listViewVahy.SelectedItems[0];
                     // Both the shown text and seznamVah are changed; the calculation reads only
                     // seznamVah. numericUpDownVahy limits the value to -1..1 in steps of 0.01.
                     lvi.Text = numericUpDownVahy.Value.ToString();
@@ -968,7 +966,7 @@ namespace TeoriePortfolia
                             pom.PocetExpertu = Convert.ToInt32(pole[3].Trim());
 
                             //poté se načtou odhady
-                            Matice odhady = new Matice(n, Convert.ToInt32(pom.PocetExpertu)+1);
+                            Matice odhady = new Matice(n, pom.PocetExpertu + 1);
 
                             // The matrix is n × (experts + 1): column 0 is the price, the rest are
                             // probabilities. For "akcie1;4;3;2", three rows of three columns are
@@ -983,7 +981,7 @@ namespace TeoriePortfolia
                                 string[] pole2;
                                 pole2 = radek.Split(new char[] { ';' });
 
-                                for (int i = 0; i < Convert.ToInt32(pom.PocetExpertu +1.0); i++)
+                                for (int i = 0; i < pom.PocetExpertu + 1; i++)
                                 {
                                     odhady[j, i] = Convert.ToDouble(pole2[i].Trim());
                                 }
@@ -1171,8 +1169,7 @@ namespace TeoriePortfolia
                 }
                 else
                 {
-                    int j = 0;
-                    ListViewItem lvi = listViewVahyExp.SelectedItems[j];
+                    ListViewItem lvi = listViewVahyExp.SelectedItems[0];
                     // numericUpDownVahyExp allows -100..100 in steps of 0.01; the value is written
                     // to both the row and seznamVah.
                     lvi.Text = numericUpDownVahyExp.Value.ToString();
