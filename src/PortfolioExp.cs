@@ -441,8 +441,7 @@ namespace TeoriePortfolia
 
             model.AddGoal("fce", GoalKind.Minimize, fce);
 
-            Solution solution = context.Solve(new InteriorPointMethodDirective());
-            Report report = solution.GetReport();
+            context.Solve(new InteriorPointMethodDirective());
 
             for (int i = 0; i < pocetPromennych; i++)
                 prst.Add(p[i].ToDouble());

@@ -50,16 +50,8 @@ namespace Microsoft.SolverFoundation.Services
     {
     }
 
-    public class Report
-    {
-    }
-
     public class Solution
     {
-        public Report GetReport()
-        {
-            return new Report();
-        }
     }
 
     public class Model
