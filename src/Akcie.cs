@@ -39,24 +39,24 @@ namespace TeoriePortfolia
         }
 
 
-        private double u; //vynos v %
+        private double vynosAkcie; //vynos v %
         /// <summary>
         /// Vrací či přiděluje vypočtený vynos aktiva
         /// </summary>
         public double VynosAkcie
         {
-            get { return u; }
-            set { u = value; }
+            get { return vynosAkcie; }
+            set { vynosAkcie = value; }
         }
 
-        private double w; //riziko v %
+        private double rizikoAkcie; //riziko v %
         /// <summary>
         /// Vrací či přiděluje vypočtené riziko aktiva
         /// </summary>
         public double RizikoAkcie
         {
-            get { return w; }
-            set { w = value; }
+            get { return rizikoAkcie; }
+            set { rizikoAkcie = value; }
         }   
         
         

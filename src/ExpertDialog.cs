@@ -18,7 +18,7 @@ namespace TeoriePortfolia
         private System.Windows.Forms.TextBox textBoxOdhady;
         private System.Windows.Forms.Button buttonVlozit;
         private System.Windows.Forms.Button buttonStorno;
-        private AkcieExpert j;
+        private AkcieExpert akcie;
         private double cena;
         private Matice odhady;
 
@@ -32,8 +32,8 @@ namespace TeoriePortfolia
 
         public AkcieExpert Akcie
         {
-            get { return this.j; }
-            set { this.j = value; }
+            get { return this.akcie; }
+            set { this.akcie = value; }
         }
 
         private void ChyboveHlaseni(string text, System.Windows.Forms.Control control)

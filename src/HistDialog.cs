@@ -17,7 +17,7 @@ namespace TeoriePortfolia
         private System.Windows.Forms.Button buttonStorno;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.TextBox textBoxCeny;
-        private Akcie j;
+        private Akcie akcie;
 
         private System.ComponentModel.IContainer components = null;
 
@@ -29,8 +29,8 @@ namespace TeoriePortfolia
 
         public Akcie Akcie
         {
-            get { return this.j; }
-            set { this.j = value; }
+            get { return this.akcie; }
+            set { this.akcie = value; }
 
         }
 

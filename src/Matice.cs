@@ -12,17 +12,17 @@ namespace TeoriePortfolia
         /// </summary>
         private int[] pi;
 
-        private int x;//pocet radku
+        private int pocetRadku;//pocet radku
         public int Radky
         {
-            get { return x; }
-            set { x = value; }
+            get { return pocetRadku; }
+            set { pocetRadku = value; }
         }
-        private int y;//pocet sloupcu
+        private int pocetSloupcu;//pocet sloupcu
         public int Sloupce
         {
-            get { return y; }
-            set { y = value; }
+            get { return pocetSloupcu; }
+            set { pocetSloupcu = value; }
         }
 
         //Konstruktor vytvoří prázdnou matici daného rozměru

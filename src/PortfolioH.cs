@@ -31,28 +31,28 @@ namespace TeoriePortfolia
         private double shvezda;
         private double theta;
 
-        private double r; // Vynos portfolia
+        private double vynosPortfolia; // Vynos portfolia
         public double VynosPortfolia
         {
-            get { return r; }
-            set { r = value; }
+            get { return vynosPortfolia; }
+            set { vynosPortfolia = value; }
         }
 
-        private Matice s; // kovariacni matice
+        private Matice kovariacni; // kovariacni matice
         public Matice Kovariacni
         {
-            get { return s; }
-            set { s = value; }
+            get { return kovariacni; }
+            set { kovariacni = value; }
         }
 
         /// <summary>
         /// A standard deviation, as SpoctiRizikoVynos and SpoctiVahy store it.
         /// </summary>
-        private double t; // Riziko portfolia
+        private double rizikoPortfolia; // Riziko portfolia
         public double RizikoPortfolia
         {
-            get { return t; }
-            set { t = value; }
+            get { return rizikoPortfolia; }
+            set { rizikoPortfolia = value; }
         }
 
         // Konstruktor
