@@ -83,14 +83,14 @@ namespace TeoriePortfolia
             this.buttonUpravVahy = new System.Windows.Forms.Button();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.nápovědaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.ToolStripMenutemHM = new System.Windows.Forms.ToolStripMenuItem();
+            this.ToolStripMenuItemHM = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolStripMenuItemEXP = new System.Windows.Forms.ToolStripMenuItem();
             this.dataGridViewKorelacni = new System.Windows.Forms.DataGridView();
             this.saveFileDialog2 = new System.Windows.Forms.SaveFileDialog();
             this.buttonNacistExp = new System.Windows.Forms.Button();
             this.buttonUlozitExp = new System.Windows.Forms.Button();
             this.buttonUpravitExp = new System.Windows.Forms.Button();
-            this.buttonVymazetExp = new System.Windows.Forms.Button();
+            this.buttonVymazatExp = new System.Windows.Forms.Button();
             this.buttonZadatExp = new System.Windows.Forms.Button();
             this.label10 = new System.Windows.Forms.Label();
             this.buttonUpravitBezExp = new System.Windows.Forms.Button();
@@ -667,18 +667,18 @@ namespace TeoriePortfolia
             // nápovědaToolStripMenuItem
             // 
             this.nápovědaToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.ToolStripMenutemHM,
+            this.ToolStripMenuItemHM,
             this.ToolStripMenuItemEXP});
             this.nápovědaToolStripMenuItem.Name = "nápovědaToolStripMenuItem";
             this.nápovědaToolStripMenuItem.Size = new System.Drawing.Size(68, 20);
             this.nápovědaToolStripMenuItem.Text = "Nápověda";
             // 
-            // ToolStripMenutemHM
+            // ToolStripMenuItemHM
             // 
-            this.ToolStripMenutemHM.Name = "ToolStripMenutemHM";
-            this.ToolStripMenutemHM.Size = new System.Drawing.Size(170, 22);
-            this.ToolStripMenutemHM.Text = "Historická metoda";
-            this.ToolStripMenutemHM.Click += new System.EventHandler(this.ToolStripMenutemHM_Click);
+            this.ToolStripMenuItemHM.Name = "ToolStripMenuItemHM";
+            this.ToolStripMenuItemHM.Size = new System.Drawing.Size(170, 22);
+            this.ToolStripMenuItemHM.Text = "Historická metoda";
+            this.ToolStripMenuItemHM.Click += new System.EventHandler(this.ToolStripMenuItemHM_Click);
             // 
             // ToolStripMenuItemEXP
             // 
@@ -735,15 +735,15 @@ namespace TeoriePortfolia
             this.buttonUpravitExp.UseVisualStyleBackColor = true;
             this.buttonUpravitExp.Click += new System.EventHandler(this.buttonUpravitExp_Click);
             // 
-            // buttonVymazetExp
+            // buttonVymazatExp
             // 
-            this.buttonVymazetExp.Location = new System.Drawing.Point(180, 625);
-            this.buttonVymazetExp.Name = "buttonVymazetExp";
-            this.buttonVymazetExp.Size = new System.Drawing.Size(75, 20);
-            this.buttonVymazetExp.TabIndex = 50;
-            this.buttonVymazetExp.Text = "Vymazat";
-            this.buttonVymazetExp.UseVisualStyleBackColor = true;
-            this.buttonVymazetExp.Click += new System.EventHandler(this.buttonVymazetExp_Click);
+            this.buttonVymazatExp.Location = new System.Drawing.Point(180, 625);
+            this.buttonVymazatExp.Name = "buttonVymazatExp";
+            this.buttonVymazatExp.Size = new System.Drawing.Size(75, 20);
+            this.buttonVymazatExp.TabIndex = 50;
+            this.buttonVymazatExp.Text = "Vymazat";
+            this.buttonVymazatExp.UseVisualStyleBackColor = true;
+            this.buttonVymazatExp.Click += new System.EventHandler(this.buttonVymazatExp_Click);
             // 
             // buttonZadatExp
             // 
@@ -1033,7 +1033,7 @@ namespace TeoriePortfolia
             this.Controls.Add(this.buttonNacistExp);
             this.Controls.Add(this.buttonUlozitExp);
             this.Controls.Add(this.buttonUpravitExp);
-            this.Controls.Add(this.buttonVymazetExp);
+            this.Controls.Add(this.buttonVymazatExp);
             this.Controls.Add(this.buttonZadatExp);
             this.Controls.Add(this.dataGridViewKorelacni);
             this.Controls.Add(this.buttonUpravVahy);
@@ -1161,7 +1161,7 @@ namespace TeoriePortfolia
         private System.Windows.Forms.Button buttonNacistExp;
         private System.Windows.Forms.Button buttonUlozitExp;
         private System.Windows.Forms.Button buttonUpravitExp;
-        private System.Windows.Forms.Button buttonVymazetExp;
+        private System.Windows.Forms.Button buttonVymazatExp;
         private System.Windows.Forms.Button buttonZadatExp;
         private System.Windows.Forms.Label label10;
         private System.Windows.Forms.Button buttonUpravitBezExp;
@@ -1183,7 +1183,7 @@ namespace TeoriePortfolia
         private System.Windows.Forms.NumericUpDown numericUpDownVynosExp;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Button buttonUlozPortExp;
-        private System.Windows.Forms.ToolStripMenuItem ToolStripMenutemHM;
+        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItemHM;
         private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItemEXP;
         private System.Windows.Forms.Label label15;
     }

@@ -788,7 +788,7 @@ namespace TeoriePortfolia
         }
 
         //expertní metoda
-        private void buttonVymazetExp_Click(object sender, EventArgs e)
+        private void buttonVymazatExp_Click(object sender, EventArgs e)
         {// pokud není akcie vybraná
             if (listViewAkcieExp.SelectedIndices.Count == 0)
             {//nelze nic vymazat 
@@ -1205,7 +1205,7 @@ namespace TeoriePortfolia
                 }
             }
         }
-        private void ToolStripMenutemHM_Click(object sender, EventArgs e)
+        private void ToolStripMenuItemHM_Click(object sender, EventArgs e)
         {
             // This text describes the format that buttonNacistAkcie_Click parses; the two must
             // change together.

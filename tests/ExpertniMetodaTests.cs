@@ -100,11 +100,11 @@ namespace TeoriePortfolia.Tests
             using (HlavniOkno h = SAkciemi())
             {
                 h.Vyber("listViewAkcieExp", 0, 1);
-                h.Klikni("buttonVymazetExp");
+                h.Klikni("buttonVymazatExp");
                 Assert.Equal(new[] { Radky[2] }, h.Radky("listViewAkcieExp"));
                 Assert.Equal("akcie3", h.Pole<SeznamAkciiExp>("sznAkcieExp").DejAkcii(0).NazevAkcie);
 
-                h.Klikni("buttonVymazetExp");
+                h.Klikni("buttonVymazatExp");
                 Assert.Equal(new[] { "Není vybrána žádná akcie na smazání." }, h.Zpravy);
             }
         }
